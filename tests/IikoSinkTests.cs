@@ -13,21 +13,15 @@ namespace Plugin.Extension.Tests
     {
         private static string[] Log(Action<ILogger> write, IFormatProvider formatProvider = null)
         {
-            var output = new StringWriter();
             var console = Console.Out;
+            var output = new StringWriter();
             Console.SetOut(output);
-            try
+            using (var logger = new LoggerConfiguration().MinimumLevel.Verbose()
+                .WriteTo.IikoSink(formatProvider).CreateLogger())
             {
-                using (var logger = new LoggerConfiguration().MinimumLevel.Verbose()
-                    .WriteTo.IikoSink(formatProvider).CreateLogger())
-                {
-                    write(logger);
-                }
+                write(logger);
             }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            Console.SetOut(console);
             return output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
         }
 
@@ -44,15 +38,27 @@ namespace Plugin.Extension.Tests
             var exception = new InvalidOperationException("boom");
             Assert.Equal(new[] { "ERROR Failed", exception.ToString() }, Log(logger => logger.Error(exception, "Failed")));
             Assert.Equal(new[] { "ERROR Failed" }, Log(logger => logger.Error("Failed")));
+            Assert.Equal(new[] { "ERROR Stopped", exception.ToString() }, Log(logger => logger.Fatal(exception, "Stopped")));
+            Assert.Equal(new[] { "ERROR Stopped" }, Log(logger => logger.Fatal("Stopped")));
             Assert.Equal(new[] { "WARN Careful" }, Log(logger => logger.Warning("Careful")));
             Assert.Equal(new[] { "WARN Detail" }, Log(logger => logger.Debug("Detail")));
         }
 
         [Fact]
-        public void FormatProviderRendersMessage()
+        public void FormatProviderOrCurrentCultureRendersMessage()
         {
-            Assert.Equal(new[] { "INFO Sum 12,5" },
-                Log(logger => logger.Information("Sum {Sum}", 12.5), new CultureInfo("ru-RU")));
+            Action<ILogger> write = logger => logger.Information("Sum {Sum}", 12.5);
+            Assert.Equal(new[] { "INFO Sum 12,5" }, Log(write, new CultureInfo("ru-RU")));
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(new[] { "INFO Sum 12,5" }, Log(write));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Serilog.Core;
 using Serilog.Events;
 
@@ -21,16 +22,15 @@ namespace Plugin.Extension.LogEventSinks
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
-            // Only Error is mapped to the host error log; Fatal falls through to Warn, as do Debug
-            // and Verbose.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
+            // Error and Fatal are mapped to the host error log; Debug and Verbose fall through to Warn.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 // The exception goes in as its own argument so the host log keeps it apart from
                 // the rendered text.
                 Resto.Front.Api.PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message);
             }
